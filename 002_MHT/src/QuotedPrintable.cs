@@ -1,0 +1,48 @@
+using System.Text;
+using System.IO;
+
+namespace MHT
+{
+    class QuotedPrintable
+    {
+        //////////////////////////////////////////////////////////////////////////
+        // Encodes data to be Quoted-Printable.
+        public static byte[] Encode(byte[] data)
+        {
+            int iLineLength = 0;
+            MemoryStream mem = new MemoryStream();
+            foreach (byte nextByte in data)
+            {
+                if (iLineLength > 75)
+                {
+                    mem.Write(new byte[] { 0x3D, 0x0D, 0x0A }, 0, 3);
+                    iLineLength = 0;
+                }
+                if (nextByte <= 33 || nextByte >= 126 || 61 == nextByte)
+                {
+                    mem.Write(new byte[] {0x3D}, 0, 1);
+                    string stHex = nextByte.ToString("X2");
+                    byte[] hexban = Encoding.Default.GetBytes(stHex);
+                    mem.Write(hexban, 0, hexban.Length);
+                    iLineLength += 3;
+                }
+                else
+                {
+                    mem.WriteByte(nextByte);
+                    iLineLength++;
+                }
+            }
+            return mem.ToArray();
+        }
+
+
+
+
+        public static string Encode(string stContent, Encoding ecoding)
+        {
+            byte[] btContent = ecoding.GetBytes(stContent);
+            byte[] btEncoded = Encode(btContent);
+            return ecoding.GetString(btEncoded);
+        }
+    }
+}
