@@ -82,7 +82,7 @@ namespace ValraVel
 
 				// Only plain links carry their values in a second part that DecodeParameters must
 				// read separately.
-				if (objDecodParams.ParamType == UrlParametersType.Plain)
+				if (objDecodParams.ParamType == LCodeGenerator.enParamType.Partial)
 				{
 					Assert.IsTrue(objEncodeParams.ParamType==objDecodParams.ParamType);
 					bool val2 = objDecodParams.DecodeParameters(TranslateTo);
