@@ -106,7 +106,7 @@ namespace WinControls.ListViews.MightyListView {
             column.MaximumWidth = attr.MaximumWidth;
             column.MinimumWidth = attr.MinimumWidth;
             column.Width = attr.Width;
-            column.Text = attr.Title;
+            column.Text = name;
             column.TextAlign = attr.TextAlign;
             column.Tag = attr.Tag;
             column.TriStateCheckBoxes = attr.TriStateCheckBoxes;
