@@ -10,7 +10,7 @@ cp -r "$root/003_UninstallFeedback/bin/Debug/net48/." "$run/"
 cp "$root/stubs/UninstallReason.exe.config" "$run/"
 python3 -m http.server 8765 --bind 127.0.0.1 --directory "$root/stubs/feedback" >/dev/null 2>&1 &
 server=$!
-trap 'kill $server; rm -rf "$run"' EXIT
+trap 'kill $server 2>/dev/null; rm -rf "$run"' EXIT
 sleep 1
 cd "$run"
 if [ -n "${DISPLAY:-}" ]; then

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
 using MHT;
@@ -19,7 +18,7 @@ namespace Tests.MHT
         [SetUp]
         public void SetUp()
         {
-            _stDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            _stDir = TestHelpers.CreateTempFolder();
             Directory.CreateDirectory(Path.Combine(_stDir, "css"));
             Directory.CreateDirectory(Path.Combine(_stDir, "js"));
             Directory.CreateDirectory(Path.Combine(_stDir, "images"));
@@ -32,15 +31,6 @@ namespace Tests.MHT
         public void TearDown()
         {
             Directory.Delete(_stDir, true);
-        }
-
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int iPort = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return iPort;
         }
 
         /// <summary>
@@ -71,7 +61,7 @@ namespace Tests.MHT
         [Test]
         public void CreateMHTInlinesStylesScriptsAndImages()
         {
-            string stServer = "http://127.0.0.1:" + FreePort() + "/";
+            string stServer = "http://127.0.0.1:" + TestHelpers.FreePort() + "/";
             string stHtml = Path.Combine(_stDir, "page.html");
             File.WriteAllText(stHtml, "<html><head>\n"
                 + "<link href=\"css/style.css\" rel=\"stylesheet\" type=\"text/css\">\n"

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -37,19 +36,10 @@ namespace Tests.UninstallReason
             File.Delete(_stAppPath);
         }
 
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int iPort = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return iPort;
-        }
-
         [Test]
         public void ShowsWindowWhenFeedbackPageAnswers()
         {
-            string stPrefix = "http://127.0.0.1:" + FreePort() + "/feedback/";
+            string stPrefix = "http://127.0.0.1:" + TestHelpers.FreePort() + "/feedback/";
             Settings.Default["NavigateURL"] = stPrefix + "UninstallFeedback.aspx";
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(stPrefix);
@@ -86,7 +76,7 @@ namespace Tests.UninstallReason
         [Test]
         public void ClosesItselfWhenFeedbackPageIsDown()
         {
-            Settings.Default["NavigateURL"] = "http://127.0.0.1:" + FreePort() + "/UninstallFeedback.aspx";
+            Settings.Default["NavigateURL"] = "http://127.0.0.1:" + TestHelpers.FreePort() + "/UninstallFeedback.aspx";
 
             FormMain form = new FormMain();
             form.Show();

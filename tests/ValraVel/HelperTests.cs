@@ -19,8 +19,7 @@ namespace Tests.ValraVel
         [SetUp]
         public void SetUp()
         {
-            _stDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(_stDir);
+            _stDir = TestHelpers.CreateTempFolder();
         }
 
         [TearDown]
