@@ -69,7 +69,7 @@ namespace ValraVel
 				LCodeGenerator objDecodParams = new LCodeGenerator();
 
                 objEncodeParams.Init(IsTrialRequest, stLink, OverrideOrderNumber, UserRole, stVLogin, RorOfferID, SRSServer, RegistratorID, LCodesModifiable, OverridePrice, OverrideLCodesCount, VLogin, Compress);
-				// Overwrites stLink with the encoded link and fills TranslateTo, which plain-type
+				// Overwrites stLink with the encoded link and fills TranslateTo, which partial
 				// links need for DecodeParameters.
 				bool val = objEncodeParams.EncodeLink(null, null, out stLink, out TranslateTo);
 				Assert.IsTrue(val);
@@ -80,7 +80,7 @@ namespace ValraVel
 				bool val1 = objDecodParams.DecodeLink(stLink);
 				Assert.IsTrue(val1);
 
-				// Only plain links carry their values in a second part that DecodeParameters must
+				// Only partial links carry their values in a second part that DecodeParameters must
 				// read separately.
 				if (objDecodParams.ParamType == LCodeGenerator.enParamType.Partial)
 				{
