@@ -69,6 +69,7 @@ namespace ValraVel
 			XMLR.XmlResolver = null;
 			XMLR.WhitespaceHandling = WhitespaceHandling.None;
 
+			try {
 			while (XMLR.Read()) {
 				if (XMLR.NodeType == XmlNodeType.Element) {
 					try {
@@ -107,8 +108,10 @@ namespace ValraVel
 					}
 				}
 			}
-
-			XMLR.Close();
+			} finally {
+				// Closing the reader closes the file too, also when malformed XML throws.
+				XMLR.Close();
+			}
 			// True even when no order link was found; the link then stays empty.
 			return true;
 		}

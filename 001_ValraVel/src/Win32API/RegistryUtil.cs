@@ -54,6 +54,11 @@ namespace Win32API {
                 throw new Exception("Null Reference");
             } catch (UnauthorizedAccessException) {
                 throw new Exception("Unauthorized Access");
+            } finally {
+                // The subkeys opened here are closed; the hive belongs to the caller.
+                for (int i = RegArray.Length; i > 0; i--) {
+                    if (RegKey[i] != null) RegKey[i].Close();
+                }
             }
             //// Registry ends
         }
@@ -81,6 +86,7 @@ namespace Win32API {
             string[] RegArray = RegPath.Split('\\');
             RegistryKey[] RegKey = new RegistryKey[RegArray.Length + 1];
             RegKey[0] = RegHive;
+            try {
             for (int i = 0; i < RegArray.Length; i++) {
                 // Opened read-only; the first missing segment ends the walk and returns the
                 // fallback.
@@ -92,6 +98,12 @@ namespace Win32API {
                     // The cast assumes a string value; GetValue returns the fallback when the name
                     // is absent.
                     it = (string)RegKey[i + 1].GetValue(KeyName, DefaultValue);
+                }
+            }
+            } finally {
+                // The subkeys opened here are closed; the hive belongs to the caller.
+                for (int i = RegArray.Length; i > 0; i--) {
+                    if (RegKey[i] != null) RegKey[i].Close();
                 }
             }
             // Stays empty only when the split yields no segments.

@@ -62,6 +62,7 @@ namespace ValraVel.AppItpServiceWebSide.ServerUpdate
 				OnResellerChanges_Start();
 
 			string stError = null;
+			string stCallError;
 			Guid? guidID;
 
 			using (AppItpService_WebSide srv = _gSettings.CreateLicenseService())
@@ -72,7 +73,10 @@ namespace ValraVel.AppItpServiceWebSide.ServerUpdate
 					foreach (ResellerDetails srec in _listResellers)
 						if (srec.GuidID == null)
 						{
-							srv.Reseller_Add(_projectMan.Account.Login, _projectMan.Account.Password, srec.ToServer(), out guidID, out stError);
+							srv.Reseller_Add(_projectMan.Account.Login, _projectMan.Account.Password, srec.ToServer(), out guidID, out stCallError);
+							// A later call that succeeds does not clear the error of an earlier one.
+							if (!string.IsNullOrEmpty(stCallError))
+								stError = stCallError;
 							// A record keeps a null GuidID when the service returns none, so the
 							// next save tries to add it again.
 							if (guidID != null)
@@ -81,10 +85,13 @@ namespace ValraVel.AppItpServiceWebSide.ServerUpdate
 						else
 							if (srec.IsUpdateRequired)
 							{
-								srv.Reseller_Edit(_projectMan.Account.Login, _projectMan.Account.Password, srec.ToServer(), out stError);
-								// The flag is cleared whether or not stError came back set, so a
-								// failed edit is not retried on the next save.
-								srec.IsUpdateRequired = false;
+								srv.Reseller_Edit(_projectMan.Account.Login, _projectMan.Account.Password, srec.ToServer(), out stCallError);
+								// The flag stays set when the edit comes back with an error, so the
+								// next save sends it again.
+								if (string.IsNullOrEmpty(stCallError))
+									srec.IsUpdateRequired = false;
+								else
+									stError = stCallError;
 							}
 					// Sorting happens only when every call got through without throwing; after an
 					// exception the order is left as it was.
