@@ -52,14 +52,15 @@ namespace MHT
             {
                 return false;
             }
-            string stHtml = Encoding.UTF8.GetString(buffer);
+            Encoding encHtml;
+            string stHtml = MetaTagParser.GetHTMLText(buffer, out encHtml);
             StringBuilder stbHtml = new StringBuilder(stHtml);
             if (!Parse(stDirectoryRoot, stbHtml))
             {
                 return false;
             }
             string stHtmlDest = stbHtml.ToString();
-            return FileManager.SaveFile(stHtmlDestFilePathName, Encoding.Default.GetBytes(stHtmlDest));
+            return FileManager.SaveFile(stHtmlDestFilePathName, encHtml.GetBytes(stHtmlDest));
         }
 
         /// <summary>
@@ -70,7 +71,7 @@ namespace MHT
         /// <returns></returns>
         public static bool Parse(string stRootFolder, StringBuilder stbHtml)
         {
-            if (!"\\".Equals(stRootFolder.LastIndexOf('\\')))
+            if (!stRootFolder.EndsWith("\\"))
             {
                 stRootFolder += "\\";
             }

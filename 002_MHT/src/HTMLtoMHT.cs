@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -20,15 +21,15 @@ namespace MHT
 
             FileManager.LoadFile(stFilename, out buffer);
 
-            //get html file content
-            stHtmlBody = Encoding.Default.GetString(buffer);
+            //get html file content, written by CreateMHT as UTF-8 or in the charset the page declares
+            stHtmlBody = Encoding.UTF8.GetString(buffer);
 
             //search for meta charset encoding
             MetaTagParser mtParser = new MetaTagParser();
             mtParser.Init(stHtmlBody);
             if (mtParser.GetHTMLEncoding(out encHtml))
             {
-                if(encHtml.CodePage!=Encoding.Default.CodePage)
+                if(encHtml.CodePage!=Encoding.UTF8.CodePage)
                 {
                     stHtmlBody = encHtml.GetString(buffer);
                 }
@@ -83,7 +84,8 @@ namespace MHT
 
         private static string UpdateHtml(StringBuilder stbHtmlSrc, IEnumerable <ImageFile> listImagesToAttach)
         {
-            foreach (ImageFile imageFile in listImagesToAttach)
+            //longest first, so a path that ends another one doesn't break it
+            foreach (ImageFile imageFile in listImagesToAttach.OrderByDescending(file => file.StHtmlParameter.Length))
             {
                 stbHtmlSrc.Replace(imageFile.StHtmlParameter, "cid:" + imageFile.StCid);
             }
@@ -338,7 +340,8 @@ namespace MHT
                 return false;
             }
 
-            stHtmlBody = Encoding.UTF8.GetString(buffer);
+            Encoding encHtml;
+            stHtmlBody = MetaTagParser.GetHTMLText(buffer, out encHtml);
 
             string stHtmlRootDirectory = Path.GetDirectoryName(stHtmlFile);
 
@@ -350,7 +353,7 @@ namespace MHT
             CSSintoHTML.Parse(stHtmlRootDirectory, stbHtml);
             JSintoHTML.Parse(stHtmlRootDirectory, stbHtml);
 
-            FileManager.SaveFile(stOutHtml, Encoding.UTF8.GetBytes(stbHtml.ToString()));
+            FileManager.SaveFile(stOutHtml, encHtml.GetBytes(stbHtml.ToString()));
 
             string stHtmlBodyParsed;
             Encoding encHtmlParsed;
@@ -358,6 +361,7 @@ namespace MHT
             if (!ParseHtml(stOutHtml, out stHtmlBodyParsed, out encHtmlParsed, out listImagesToAttach))
             {
                 CleanupTempFiles(listImagesToAttach);
+                FileManager.DeleteFile(stOutHtml);
                 return false;
             }
 

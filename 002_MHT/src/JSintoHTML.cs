@@ -13,7 +13,7 @@ namespace MHT
         {
             listLinks = null;
             const RegexOptions roptions = RegexOptions.Compiled | RegexOptions.IgnoreCase;
-            var regex = new Regex("<script.+?src\\s*=\\s*['\"]*[_a-zA-Z/.]+\\.js['\"]*.+</script>",roptions);
+            var regex = new Regex("<script.+?src\\s*=\\s*['\"]*[_a-zA-Z/.]+\\.js['\"]*.+?</script>",roptions);
             var matches = regex.Matches(stbHtml.ToString());
             if (matches.Count == 0)
             {
@@ -52,14 +52,15 @@ namespace MHT
             {
                 return false;
             }
-            string stHtml = Encoding.UTF8.GetString(buffer);
+            Encoding encHtml;
+            string stHtml = MetaTagParser.GetHTMLText(buffer, out encHtml);
             StringBuilder stbHtml = new StringBuilder(stHtml);
             if (!Parse(stDirectoryRoot, stbHtml))
             {
                 return false;
             }
             string stHtmlDest = stbHtml.ToString();
-            return FileManager.SaveFile(stHtmlDestFilePathName, Encoding.Default.GetBytes(stHtmlDest));
+            return FileManager.SaveFile(stHtmlDestFilePathName, encHtml.GetBytes(stHtmlDest));
         }
 
         /// <summary>
@@ -70,7 +71,7 @@ namespace MHT
         /// <returns></returns>
         public static bool Parse(string stRootFolder, StringBuilder stbHtml)
         {
-            if (!"\\".Equals(stRootFolder.LastIndexOf('\\')))
+            if (!stRootFolder.EndsWith("\\"))
             {
                 stRootFolder += "\\";
             }
@@ -98,7 +99,7 @@ namespace MHT
         {
             stFilePathName = string.Empty;
             const RegexOptions roptions = RegexOptions.Compiled | RegexOptions.IgnoreCase;
-            var regex = new Regex("src\\s*=\\s*['\"]+([_a-zA-Z/.]+\\.js)['\"]+", roptions);
+            var regex = new Regex("src\\s*=\\s*['\"]*([_a-zA-Z/.]+\\.js)['\"]*", roptions);
             var match = regex.Match(stLinkTag);
             if(match.Groups.Count<1)
             {

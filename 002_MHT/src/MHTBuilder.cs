@@ -27,7 +27,7 @@ namespace MHT
 
             AppendMhtLine("From: Saved by " + Environment.UserName + " on " + Environment.MachineName);
             AppendMhtLine("Subject: " + (Guid.NewGuid().ToString("N")).Remove(10));
-            AppendMhtLine("Date: " + DateTime.Now.ToString("ddd, dd MMM yyyy HH:mm:ss zzz"));
+            AppendMhtLine("Date: " + DateTime.UtcNow.ToString("r"));
             AppendMhtLine("MIME-Version: 1.0");
             AppendMhtLine("Content-Type: multipart/related;");
             AppendMhtLine(Convert.ToChar(9) + "type=\"text/html\";");

@@ -14,10 +14,10 @@ namespace MHT
                | RegexOptions.Singleline;
         private readonly List<string> m_listTags = new List<string>();
 
-        //returns the html charset encoding, platform default if not found
+        //returns the html charset encoding, UTF-8 if not found
         public bool GetHTMLEncoding(out Encoding encoding)
         {
-            encoding = Encoding.Default;
+            encoding = Encoding.UTF8;
             string stCharset;
             if (!GetCharset(out stCharset))
             {
@@ -77,6 +77,15 @@ namespace MHT
                 }
             }
             return false;
+        }
+
+        //decodes html file content with the charset its meta tag declares, UTF-8 if none
+        public static string GetHTMLText(byte[] buffer, out Encoding encoding)
+        {
+            MetaTagParser mtParser = new MetaTagParser();
+            mtParser.Init(Encoding.UTF8.GetString(buffer));
+            mtParser.GetHTMLEncoding(out encoding);
+            return encoding.GetString(buffer);
         }
 
         public bool Init (string stInputHTML)

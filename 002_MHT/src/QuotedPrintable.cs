@@ -13,12 +13,14 @@ namespace MHT
             MemoryStream mem = new MemoryStream();
             foreach (byte nextByte in data)
             {
-                if (iLineLength > 75)
+                bool bEscape = nextByte <= 33 || nextByte >= 126 || 61 == nextByte;
+                //the soft break's '=' is the 76th character at most
+                if (iLineLength + (bEscape ? 3 : 1) > 75)
                 {
                     mem.Write(new byte[] { 0x3D, 0x0D, 0x0A }, 0, 3);
                     iLineLength = 0;
                 }
-                if (nextByte <= 33 || nextByte >= 126 || 61 == nextByte)
+                if (bEscape)
                 {
                     mem.Write(new byte[] {0x3D}, 0, 1);
                     string stHex = nextByte.ToString("X2");

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using MHT;
@@ -58,6 +59,15 @@ namespace Tests.MHT
             return listener;
         }
 
+        /// <summary>
+        /// The page part is quoted-printable: soft line breaks out, =XX back to characters.
+        /// </summary>
+        private static string ReadMht(string stMht)
+        {
+            return Regex.Replace(File.ReadAllText(stMht).Replace("=\r\n", ""), "=([0-9A-F]{2})",
+                m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
+        }
+
         [Test]
         public void CreateMHTInlinesStylesScriptsAndImages()
         {
@@ -83,9 +93,7 @@ namespace Tests.MHT
                 listener.Close();
             }
 
-            // The page part is quoted-printable: soft line breaks out, =XX back to characters.
-            string stContent = Regex.Replace(File.ReadAllText(stMht).Replace("=\r\n", ""), "=([0-9A-F]{2})",
-                m => ((char)Convert.ToInt32(m.Groups[1].Value, 16)).ToString());
+            string stContent = ReadMht(stMht);
             Assert.That(stContent, Does.Contain("body { color: red; }"));
             Assert.That(stContent, Does.Contain("var answer = 42;"));
             Assert.That(stContent, Does.Not.Contain("css/style.css").And.Not.Contain("js/app.js"));
@@ -119,9 +127,36 @@ namespace Tests.MHT
             Assert.That(stJs, Does.Not.Contain("src="));
             Assert.That(stJs, Does.Contain("<link href=\"css/style.css\""));
 
+            File.WriteAllText(stSrc, "<script src=\"js/app.js\"></script><script src=\"js/more.js\"></script>");
+            File.WriteAllText(Path.Combine(_stDir, "js/more.js"), "var more = 1;");
+            Assert.IsTrue(JSintoHTML.Parse(_stDir, stSrc, stDest));
+            stJs = File.ReadAllText(stDest);
+            Assert.That(stJs, Does.Contain("var answer = 42;").And.Contain("var more = 1;"));
+
             File.WriteAllText(stSrc, "<html><body>plain</body></html>");
             Assert.IsFalse(CSSintoHTML.Parse(_stDir, stSrc, stDest));
             Assert.IsFalse(JSintoHTML.Parse(_stDir, stSrc, stDest));
+        }
+
+        [Test]
+        public void PageKeepsItsDeclaredCharset()
+        {
+            Encoding latin1 = Encoding.GetEncoding("iso-8859-1");
+            string stSrc = Path.Combine(_stDir, "latin1.html");
+            string stDest = Path.Combine(_stDir, "dest.html");
+            string stMht = Path.Combine(_stDir, "latin1.mht");
+            File.WriteAllBytes(stSrc, latin1.GetBytes("<html><head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=iso-8859-1\">\n"
+                + "<link href=\"css/style.css\" rel=\"stylesheet\">\n<script src=\"js/app.js\"></script>\n</head><body>caf\u00e9</body></html>"));
+
+            Assert.IsTrue(HTMLtoMHT.CreateMHT(stSrc, stMht));
+            string stContent = ReadMht(stMht);
+            Assert.That(stContent, Does.Contain("charset=\"iso-8859-1\""));
+            Assert.That(stContent, Does.Contain("<body>caf\u00e9</body>"));
+
+            Assert.IsTrue(CSSintoHTML.Parse(_stDir, stSrc, stDest));
+            Assert.That(latin1.GetString(File.ReadAllBytes(stDest)), Does.Contain("body { color: red; }").And.Contain("caf\u00e9"));
+            Assert.IsTrue(JSintoHTML.Parse(_stDir, stSrc, stDest));
+            Assert.That(latin1.GetString(File.ReadAllBytes(stDest)), Does.Contain("var answer = 42;").And.Contain("caf\u00e9"));
         }
     }
 }
