@@ -54,10 +54,10 @@ namespace UninstallFeedback.Forms
 
             FileVersionInfo verInfo = FileVersionInfo.GetVersionInfo(stPath);
 
-            // create URL, ex. http://feedback.example/UninstallFeedback.aspx?appName=App%20Name&appVersion=6.4.5
+            // create URL, ex. http://feedback.example/UninstallFeedback.aspx?appName=App+Name&appVersion=6.4.5
             StringBuilder sbURL = new StringBuilder(Settings.Default.NavigateURL);
-			sbURL.AppendFormat("?appName={0}", HttpUtility.HtmlEncode(verInfo.FileDescription));
-			sbURL.AppendFormat("&appVersion={0}", HttpUtility.HtmlEncode(verInfo.FileVersion));
+			sbURL.AppendFormat("?appName={0}", HttpUtility.UrlEncode(verInfo.FileDescription));
+			sbURL.AppendFormat("&appVersion={0}", HttpUtility.UrlEncode(verInfo.FileVersion));
 
             return sbURL.ToString();
         }
