@@ -13,10 +13,10 @@ namespace WinControls
 		// Required designer variable.
 		private System.ComponentModel.Container components = null;
 		// local area
-		private bool m_bTransparent = true;
+		private bool m_bTransparent = false;
 
 		/// <summary>
-		/// The flag starts true, but no styles are applied here. Transparency takes effect only
+		/// The flag starts false, as TransparentBk's DefaultValue says. Transparency takes effect only
 		/// once TransparentBk is assigned true.
 		/// </summary>
 		public TransparentPictureBox():base()
