@@ -21,20 +21,8 @@ namespace MHT
 
             FileManager.LoadFile(stFilename, out buffer);
 
-            //get html file content, written by CreateMHT as UTF-8 or in the charset the page declares
-            stHtmlBody = Encoding.UTF8.GetString(buffer);
-
-            //search for meta charset encoding
-            MetaTagParser mtParser = new MetaTagParser();
-            mtParser.Init(stHtmlBody);
-            if (mtParser.GetHTMLEncoding(out encHtml))
-            {
-                if(encHtml.CodePage!=Encoding.UTF8.CodePage)
-                {
-                    stHtmlBody = encHtml.GetString(buffer);
-                }
-            }
-            
+            //get html file content, written by CreateMHT in the charset the page declares, UTF-8 if none
+            stHtmlBody = MetaTagParser.GetHTMLText(buffer, out encHtml);
 
             //////////////////////////////////////////////////////////////
             // urls for images

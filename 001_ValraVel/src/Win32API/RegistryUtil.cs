@@ -55,10 +55,7 @@ namespace Win32API {
             } catch (UnauthorizedAccessException) {
                 throw new Exception("Unauthorized Access");
             } finally {
-                // The subkeys opened here are closed; the hive belongs to the caller.
-                for (int i = RegArray.Length; i > 0; i--) {
-                    if (RegKey[i] != null) RegKey[i].Close();
-                }
+                CloseSubKeys(RegKey);
             }
             //// Registry ends
         }
@@ -101,14 +98,20 @@ namespace Win32API {
                 }
             }
             } finally {
-                // The subkeys opened here are closed; the hive belongs to the caller.
-                for (int i = RegArray.Length; i > 0; i--) {
-                    if (RegKey[i] != null) RegKey[i].Close();
-                }
+                CloseSubKeys(RegKey);
             }
             // Stays empty only when the split yields no segments.
             return it;
             //// Registry ends
+        }
+
+        /// <summary>
+        /// Closes the subkeys that a walk down RegKey opened; slot 0, the hive, belongs to the caller.
+        /// </summary>
+        private static void CloseSubKeys(RegistryKey[] RegKey) {
+            for (int i = RegKey.Length - 1; i > 0; i--) {
+                if (RegKey[i] != null) RegKey[i].Close();
+            }
         }
 
     }
