@@ -10,28 +10,19 @@ using NUnit.Framework;
 namespace Tests.MHT
 {
     [TestFixture]
-    public class MHTTests
+    public class MHTTests : TempFolderFixture
     {
         private static readonly byte[] LocalImage = { 0x89, (byte)'P', (byte)'N', (byte)'G', 1, 2, 3 };
         private static readonly byte[] RemoteImage = { (byte)'G', (byte)'I', (byte)'F', 4, 5, 6 };
-        private string _stDir;
-
         [SetUp]
-        public void SetUp()
+        public void CreateSite()
         {
-            _stDir = TestHelpers.CreateTempFolder();
             Directory.CreateDirectory(Path.Combine(_stDir, "css"));
             Directory.CreateDirectory(Path.Combine(_stDir, "js"));
             Directory.CreateDirectory(Path.Combine(_stDir, "images"));
             File.WriteAllText(Path.Combine(_stDir, "css/style.css"), "body { color: red; }");
             File.WriteAllText(Path.Combine(_stDir, "js/app.js"), "var answer = 42;");
             File.WriteAllBytes(Path.Combine(_stDir, "images/local.png"), LocalImage);
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            Directory.Delete(_stDir, true);
         }
 
         /// <summary>

@@ -8,22 +8,8 @@ using ValraVel.Services;
 namespace Tests.ValraVel
 {
     [TestFixture]
-    public class DetectModulesTypeServiceTests
+    public class DetectModulesTypeServiceTests : TempFolderFixture
     {
-        private string _stDir;
-
-        [SetUp]
-        public void SetUp()
-        {
-            _stDir = TestHelpers.CreateTempFolder();
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            Directory.Delete(_stDir, true);
-        }
-
         /// <summary>
         /// A minimal PE32 image header with no CLR directory, as a native DLL has.
         /// </summary>

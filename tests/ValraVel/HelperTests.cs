@@ -12,22 +12,8 @@ using Win32API;
 namespace Tests.ValraVel
 {
     [TestFixture]
-    public class HelperTests
+    public class HelperTests : TempFolderFixture
     {
-        private string _stDir;
-
-        [SetUp]
-        public void SetUp()
-        {
-            _stDir = TestHelpers.CreateTempFolder();
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            Directory.Delete(_stDir, true);
-        }
-
         [Test]
         public void PadPurchaseLinkSkipsJunkBeforeXml()
         {
