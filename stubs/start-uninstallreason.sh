@@ -4,9 +4,9 @@
 # .config is stubs/UninstallReason.exe.config. Without a display the window opens under Xvfb.
 set -eu
 root=$(cd "$(dirname "$0")/.." && pwd)
-dotnet build "$root/003_UninstallFeedback/UninstallReason.csproj" -nologo -v q
+dotnet build "$root/UninstallFeedback/UninstallReason.csproj" -nologo -v q
 run=$(mktemp -d)
-cp -r "$root/003_UninstallFeedback/bin/Debug/net48/." "$run/"
+cp -r "$root/UninstallFeedback/bin/Debug/net48/." "$run/"
 cp "$root/stubs/UninstallReason.exe.config" "$run/"
 python3 -m http.server 8765 --bind 127.0.0.1 --directory "$root/stubs/feedback" >/dev/null 2>&1 &
 server=$!
