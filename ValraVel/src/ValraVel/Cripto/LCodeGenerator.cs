@@ -29,7 +29,7 @@ namespace ValraVel.Cripto
             ProjSRSID_ROfferID      = 5,
             LicenseTypeID           = 6,
             OrderType               = 7,
-            OverrideOrderNumner     = 8,
+            OverrideOrderNumber     = 8,
             OverridePrice           = 9,
             OverrideLCodesCount     = 10,
             Password                = 11,
@@ -269,7 +269,7 @@ namespace ValraVel.Cripto
             NumberFormatInfo ni = new CultureInfo("en-US", false).NumberFormat;
             ni.NumberGroupSeparator = "";
             ni.NumberDecimalSeparator = ".";
-            string stValue = (dValue as IFormattable).ToString("F", ni);
+            string stValue = dValue.ToString("F", ni);
             return stValue;
         }
 
@@ -315,7 +315,7 @@ namespace ValraVel.Cripto
             stsParams.Add(VLogin);
             stsParams.Add(ProjectSRSID_ROfferID.Value.ToString("N"));
             stsParams.Add(LicenseTypeID.ToString());
-            stsParams.Add(((int)OrderType).ToString());
+            stsParams.Add(OrderType.ToString());
             stsParams.Add(!OverrideOrderNumber.HasValue ? _cstNullValue : Convert.ToInt32(OverrideOrderNumber.Value).ToString());
             stsParams.Add(!OverridePrice.HasValue? _cstNullValue : ConvertDoubleToString(OverridePrice.Value));
             stsParams.Add(!OverrideLCodesCount.HasValue? _cstNullValue : OverrideLCodesCount.Value.ToString());
@@ -351,8 +351,8 @@ namespace ValraVel.Cripto
 
             try
             {
-                int x = Convert.ToInt32(stsParameters[(int)enParamFullIndex.Version]);
-                if (x != _ciLinkVersion)
+                int iLinkVersion = Convert.ToInt32(stsParameters[(int)enParamFullIndex.Version]);
+                if (iLinkVersion != _ciLinkVersion)
                 {
                     return false;
                 }
@@ -377,8 +377,8 @@ namespace ValraVel.Cripto
         {
             try
             {
-                int x = Convert.ToInt32(stsParameters[(int)enParamShortIndex.Version]);
-                if (x != _ciLinkVersion)
+                int iLinkVersion = Convert.ToInt32(stsParameters[(int)enParamShortIndex.Version]);
+                if (iLinkVersion != _ciLinkVersion)
                 {
                     return false;
                 }
@@ -402,8 +402,8 @@ namespace ValraVel.Cripto
         {
             try
             {
-                int x = Convert.ToInt32(stsParameters[(int)enParamFullIndex.Version]);
-                if (x != _ciLinkVersion)
+                int iLinkVersion = Convert.ToInt32(stsParameters[(int)enParamFullIndex.Version]);
+                if (iLinkVersion != _ciLinkVersion)
                 {
                     return false;
                 }
@@ -419,15 +419,15 @@ namespace ValraVel.Cripto
                 LicenseTypeID = Convert.ToInt32(stsParameters[(int)enParamFullIndex.LicenseTypeID]);
                 if (string.Compare(stsParameters[(int)enParamFullIndex.OrderType], _cstNullValue) == 0)
                 {
-                    OrderType = (int)0;
+                    OrderType = 0;
                 }
                 else
                 {
                     OrderType = Convert.ToInt32(stsParameters[(int)enParamFullIndex.OrderType]);
                 }
-                if (string.Compare(stsParameters[(int)enParamFullIndex.OverrideOrderNumner], _cstNullValue) != 0)
+                if (string.Compare(stsParameters[(int)enParamFullIndex.OverrideOrderNumber], _cstNullValue) != 0)
                 {
-                    OverrideOrderNumber = (string.Compare(stsParameters[(int)enParamFullIndex.OverrideOrderNumner], "1") == 0);
+                    OverrideOrderNumber = (string.Compare(stsParameters[(int)enParamFullIndex.OverrideOrderNumber], "1") == 0);
                 }
                 if (string.Compare(stsParameters[(int)enParamFullIndex.OverridePrice], _cstNullValue) != 0)
                 {
@@ -452,8 +452,8 @@ namespace ValraVel.Cripto
 
                     if (string.Compare(stsParameters[(int)enParamFullIndex.SendEmail], _cstNullValue) != 0 && stsParameters[(int)enParamFullIndex.SendEmail].Length > 0)
                     {
-                        int sdf = Convert.ToInt32(stsParameters[(int)enParamFullIndex.SendEmail]);
-                        SendEmail = Convert.ToBoolean(sdf);
+                        int iSendEmail = Convert.ToInt32(stsParameters[(int)enParamFullIndex.SendEmail]);
+                        SendEmail = Convert.ToBoolean(iSendEmail);
                     }
 
                 }
