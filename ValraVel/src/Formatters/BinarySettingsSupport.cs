@@ -16,15 +16,15 @@ namespace Formatters
             }
             try
             {
-                using (FileStream mm = new FileStream(stFilename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (FileStream fs = new FileStream(stFilename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
 
-                    BinaryFormatter b = new BinaryFormatter();
-                    obj = b.Deserialize(mm);
-                    mm.Close();
+                    BinaryFormatter formatter = new BinaryFormatter();
+                    obj = formatter.Deserialize(fs);
+                    fs.Close();
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 return false;
             }
@@ -38,17 +38,17 @@ namespace Formatters
 
         public static bool Save(string stFilename, object objToSave)
         {
-            BinaryFormatter b = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             try
             {
-                using (FileStream mm = new FileStream(stFilename, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None))
+                using (FileStream fs = new FileStream(stFilename, FileMode.OpenOrCreate, FileAccess.Write, FileShare.None))
                 {
-                    mm.SetLength(0);
-                    b.Serialize(mm, objToSave);
-                    mm.Close();
+                    fs.SetLength(0);
+                    formatter.Serialize(fs, objToSave);
+                    fs.Close();
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 return false;
             }
@@ -58,38 +58,38 @@ namespace Formatters
         public static bool Save(object objToSave, out byte[] bufferData)
         {
             bufferData = null;
-            BinaryFormatter b = new BinaryFormatter();
-            MemoryStream mm;
+            BinaryFormatter formatter = new BinaryFormatter();
+            MemoryStream ms;
             try
             {
-                mm = new MemoryStream(5);
-                mm.SetLength(0);
-                b.Serialize(mm, objToSave);
+                ms = new MemoryStream(5);
+                ms.SetLength(0);
+                formatter.Serialize(ms, objToSave);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 return false;
             }
-            bufferData = new byte[mm.Length];
-            Array.Copy(mm.GetBuffer(), bufferData, mm.Length);
-            mm.Close();
+            bufferData = new byte[ms.Length];
+            Array.Copy(ms.GetBuffer(), bufferData, ms.Length);
+            ms.Close();
             return true;
         }
 
         public static bool Load(byte[] bufferData, out object objToLoad)
         {
             objToLoad = null;
-            BinaryFormatter b = new BinaryFormatter();
-            MemoryStream mm = new MemoryStream(bufferData);
+            BinaryFormatter formatter = new BinaryFormatter();
+            MemoryStream ms = new MemoryStream(bufferData);
             try
             {
-                objToLoad = b.Deserialize(mm);
+                objToLoad = formatter.Deserialize(ms);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 return false;
             }
-            mm.Close();
+            ms.Close();
             return true;
         }
 

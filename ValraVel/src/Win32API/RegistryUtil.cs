@@ -78,8 +78,7 @@ namespace Win32API {
         /// <returns></returns>
         public static string ReadFromRegistry(RegistryKey RegHive, string RegPath, string KeyName, string DefaultValue) {
             //// Registry Reading
-            string it;
-            it = "";
+            string KeyValue = "";
             string[] RegArray = RegPath.Split('\\');
             RegistryKey[] RegKey = new RegistryKey[RegArray.Length + 1];
             RegKey[0] = RegHive;
@@ -94,14 +93,14 @@ namespace Win32API {
                 if (i == RegArray.Length - 1) {
                     // The cast assumes a string value; GetValue returns the fallback when the name
                     // is absent.
-                    it = (string)RegKey[i + 1].GetValue(KeyName, DefaultValue);
+                    KeyValue = (string)RegKey[i + 1].GetValue(KeyName, DefaultValue);
                 }
             }
             } finally {
                 CloseSubKeys(RegKey);
             }
             // Stays empty only when the split yields no segments.
-            return it;
+            return KeyValue;
             //// Registry ends
         }
 

@@ -56,13 +56,12 @@ namespace ValraVel.Project
             // = 0xA7.
             for (int i=0; i<31; i+=2)
             {
-                short lb = GetHexIndex(stGID[i]);
-                short hb = GetHexIndex(stGID[i+1]);
-                lb = (short)(lb<<4);
+                short hb = GetHexIndex(stGID[i]);
+                short lb = GetHexIndex(stGID[i+1]);
+                hb = (short)(hb<<4);
                 
 
-                short bt_16 =  (short) ((short)lb | (short)hb);
-                bt[ui_bt ++]  = (byte)bt_16;
+                bt[ui_bt ++]  = (byte)(hb | lb);
             }            
             return bt;
         }
