@@ -84,7 +84,7 @@ namespace MHT
             foreach (string stLink in listLinks)
             {
                 StringBuilder stbCss;
-                if (!LoadCsSstyle(stLink, stRootFolder, out stbCss))
+                if (!LoadCssStyle(stLink, stRootFolder, out stbCss))
                 {
                     stbHtml.Replace(stLink, string.Empty);
                     continue;
@@ -117,9 +117,9 @@ namespace MHT
             return true;
         }
 
-        private static bool LoadCsSstyle(string stLinkTag, string stRootFolder, out StringBuilder stbCsSstyle)
+        private static bool LoadCssStyle(string stLinkTag, string stRootFolder, out StringBuilder stbCssStyle)
         {
-            stbCsSstyle = null;
+            stbCssStyle = null;
             string stFilePath;
             if (!GetCssFilename(stLinkTag, stRootFolder, out stFilePath))
             {
@@ -136,11 +136,11 @@ namespace MHT
             }
             string stStyle = Encoding.UTF8.GetString(buffer);
             stStyle = stStyle.Replace("..", ".");
-            stbCsSstyle = new StringBuilder();
-            stbCsSstyle.AppendLine("<style>");
-            stbCsSstyle.AppendLine(stStyle);
-            stbCsSstyle.AppendLine("</style>");
-            stbCsSstyle.AppendLine(string.Empty);
+            stbCssStyle = new StringBuilder();
+            stbCssStyle.AppendLine("<style>");
+            stbCssStyle.AppendLine(stStyle);
+            stbCssStyle.AppendLine("</style>");
+            stbCssStyle.AppendLine(string.Empty);
 
             return true;
         }

@@ -28,7 +28,7 @@ namespace MHT
             // urls for images
             List<string> listImageUris = new List<string>();
 
-            //search for imge which has css backgournd styles ex: background-image:url(images/picture.jpg);
+            //search for images which have css background styles ex: background-image:url(images/picture.jpg);
             if(!GetImages(stHtmlBody, "url\\((['\"]*)(.+?)\\1\\)", listImageUris))
             {
                 return false;
@@ -149,13 +149,13 @@ namespace MHT
             stFile = stFile.Trim('\\');
 
             //get lastSlash position
-            int iLasSlash = stFile.LastIndexOf('\\');
+            int iLastSlash = stFile.LastIndexOf('\\');
 
             //substr it to remove any folder structure
             string stFileName = stFile;
-            if (iLasSlash > 0)
+            if (iLastSlash > 0)
             {
-                stFileName = stFile.Substring(iLasSlash+1);
+                stFileName = stFile.Substring(iLastSlash+1);
             }
 
             //extract extension of the file

@@ -84,7 +84,7 @@ namespace MHT
             foreach (string stLink in listLinks)
             {
                 StringBuilder stbJs;
-                if (!LoadJSscript(stLink, stRootFolder, out stbJs))
+                if (!LoadJsScript(stLink, stRootFolder, out stbJs))
                 {
                     stbHtml.Replace(stLink, string.Empty);
                     continue;
@@ -117,7 +117,7 @@ namespace MHT
             return true;
         }
 
-        private static bool LoadJSscript(string stLinkTag, string stRootFolder, out StringBuilder stbJsScript)
+        private static bool LoadJsScript(string stLinkTag, string stRootFolder, out StringBuilder stbJsScript)
         {
             stbJsScript = null;
             string stFilePath;

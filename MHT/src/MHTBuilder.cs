@@ -56,7 +56,7 @@ namespace MHT
 
         }
 
-        private void AppendMhtBoundaryTile()
+        private void AppendMhtBoundaryTail()
         {
             AppendMhtLine("");
             AppendMhtLine("--" + Boundary + "--");
@@ -123,7 +123,7 @@ namespace MHT
         public bool Save(string stFilePathName)
         {
             CanAppend = false;
-            AppendMhtBoundaryTile();
+            AppendMhtBoundaryTail();
             //save mht content to disk
             byte[] bytes = EncHtml.GetBytes(MhtContent.ToString());
 

@@ -24,8 +24,8 @@ namespace MHT
                 {
                     mem.Write(new byte[] {0x3D}, 0, 1);
                     string stHex = nextByte.ToString("X2");
-                    byte[] hexban = Encoding.Default.GetBytes(stHex);
-                    mem.Write(hexban, 0, hexban.Length);
+                    byte[] bytesHex = Encoding.Default.GetBytes(stHex);
+                    mem.Write(bytesHex, 0, bytesHex.Length);
                     iLineLength += 3;
                 }
                 else
@@ -40,11 +40,11 @@ namespace MHT
 
 
 
-        public static string Encode(string stContent, Encoding ecoding)
+        public static string Encode(string stContent, Encoding encoding)
         {
-            byte[] btContent = ecoding.GetBytes(stContent);
+            byte[] btContent = encoding.GetBytes(stContent);
             byte[] btEncoded = Encode(btContent);
-            return ecoding.GetString(btEncoded);
+            return encoding.GetString(btEncoded);
         }
     }
 }
