@@ -42,7 +42,6 @@ namespace WinControls
 			{
 				Image img = (Image) ImList[i];
 				img.Dispose();
-				img = null;
 			}
 			m_imList.Clear();
 		}
@@ -65,13 +64,13 @@ namespace WinControls
 			// Slot order by where each image lands: 0 top-left, 1 left edge, 2 bottom-left, 3
 			// bottom edge, 4 bottom-right, 5 right edge, 6 top-right, 7 top edge.
 			Image topLeftCorner		= (Image)ImList [0];
-			Image bottomLeftCorner	= (Image)ImList [1];
-			Image botTomCorner		= (Image)ImList [2];
-			Image bottomRightCorner	= (Image)ImList [3];
-			Image topRightCorner	= (Image)ImList [5];
-			Image rightcorner		= (Image)ImList [4];
-			Image rightTopCorner	= (Image)ImList [6];
-			Image topcorner			= (Image)ImList [7];
+			Image leftEdge			= (Image)ImList [1];
+			Image bottomLeftCorner	= (Image)ImList [2];
+			Image bottomEdge		= (Image)ImList [3];
+			Image rightEdge			= (Image)ImList [5];
+			Image bottomRightCorner	= (Image)ImList [4];
+			Image topRightCorner	= (Image)ImList [6];
+			Image topEdge			= (Image)ImList [7];
 		
 			// Nearest-neighbour sampling with half-pixel offset stretches edge images by repeating
 			// pixels, with no blending at their borders.
@@ -89,86 +88,86 @@ namespace WinControls
 				(float)topLeftCorner.Width,
 				(float)topLeftCorner.Height,
 				GraphicsUnit.Pixel);
-			//draw second corner
-			g.DrawImage (bottomLeftCorner,
+			//draw left edge
+			g.DrawImage (leftEdge,
 				Rectangle.FromLTRB (0,
 				topLeftCorner.Height,
+				leftEdge.Width,
+				Height - bottomLeftCorner.Height),
+				(float) 0,
+				(float) 0,
+				(float) leftEdge.Width,
+				(float) leftEdge.Height,
+				GraphicsUnit.Pixel);
+        
+			// Edges stretch to fill the space between corners. For example, Height 100 with a
+			// 10-pixel top-left and 12-pixel bottom-left makes the left edge cover y 10 to 88.
+			g.DrawImage (bottomLeftCorner,
+				Rectangle.FromLTRB (0,
+				Height - bottomLeftCorner.Height,
 				bottomLeftCorner.Width,
-				Height - botTomCorner.Height),
+				Height),
 				(float) 0,
 				(float) 0,
 				(float) bottomLeftCorner.Width,
 				(float) bottomLeftCorner.Height,
 				GraphicsUnit.Pixel);
         
-			// Edges stretch to fill the space between corners. For example, Height 100 with a
-			// 10-pixel top-left and 12-pixel bottom-left makes the left edge cover y 10 to 88.
-			g.DrawImage (botTomCorner,
-				Rectangle.FromLTRB (0,
-				Height - botTomCorner.Height,
-				botTomCorner.Width,
+			//draw bottom edge
+			g.DrawImage (bottomEdge,
+				Rectangle.FromLTRB (bottomLeftCorner.Width,
+				Height - bottomEdge.Height,
+				Width - bottomRightCorner.Width,
 				Height),
 				(float) 0,
 				(float) 0,
-				(float) botTomCorner.Width,
-				(float) botTomCorner.Height,
+				(float) bottomEdge.Width,
+				(float) bottomEdge.Height,
 				GraphicsUnit.Pixel);
-        
-			//draw bottom corner
+
+			//draw bottom-right corner
 			g.DrawImage (bottomRightCorner,
-				Rectangle.FromLTRB (botTomCorner.Width,
+				Rectangle.FromLTRB (Width - bottomRightCorner.Width,
 				Height - bottomRightCorner.Height,
-				Width - rightcorner.Width,
+				Width,
 				Height),
 				(float) 0,
 				(float) 0,
 				(float) bottomRightCorner.Width,
 				(float) bottomRightCorner.Height,
 				GraphicsUnit.Pixel);
-
-			//draw third corner
-			g.DrawImage (rightcorner,
-				Rectangle.FromLTRB (Width - rightcorner.Width,
-				Height - rightcorner.Height,
+        
+			g.DrawImage (rightEdge,
+				Rectangle.FromLTRB (Width - rightEdge.Width,
+				topRightCorner.Height,
 				Width,
-				Height),
+				Height - bottomRightCorner.Height),
 				(float) 0,
 				(float) 0,
-				(float) rightcorner.Width,
-				(float) rightcorner.Height,
+				(float) rightEdge.Width,
+				(float) rightEdge.Height,
 				GraphicsUnit.Pixel);
         
 			g.DrawImage (topRightCorner,
 				Rectangle.FromLTRB (Width - topRightCorner.Width,
-				rightTopCorner.Height,
+				0,
 				Width,
-				Height - rightcorner.Height),
+				topRightCorner.Height),
 				(float) 0,
 				(float) 0,
 				(float) topRightCorner.Width,
 				(float) topRightCorner.Height,
 				GraphicsUnit.Pixel);
         
-			g.DrawImage (rightTopCorner,
-				Rectangle.FromLTRB (Width - rightTopCorner.Width,
-				0,
-				Width,
-				rightTopCorner.Height),
-				(float) 0,
-				(float) 0,
-				(float) rightTopCorner.Width,
-				(float) rightTopCorner.Height,
-				GraphicsUnit.Pixel);
-        
-			g.DrawImage (topcorner,
+			g.DrawImage (topEdge,
 				Rectangle.FromLTRB (topLeftCorner.Width, 
 				0,
-				Width - rightTopCorner.Width,
-				topcorner.Height),
+				Width - topRightCorner.Width,
+				topEdge.Height),
 				(float) 0,
 				(float) 0,
-				(float) topcorner.Width,
-				(float) topcorner.Height,
+				(float) topEdge.Width,
+				(float) topEdge.Height,
 				GraphicsUnit.Pixel);
 		}
 		protected override void OnPaint(PaintEventArgs pe)

@@ -48,7 +48,7 @@ namespace UninstallFeedback.Forms
             // timerOnSubmitClose
             // 
             this.timerOnSubmitClose.Interval = 1000;
-            this.timerOnSubmitClose.Tick += new System.EventHandler(this.timerOnSendClose_Tick);
+            this.timerOnSubmitClose.Tick += new System.EventHandler(this.timerOnSubmitClose_Tick);
             // 
             // FormMain
             // 

@@ -220,7 +220,7 @@ namespace UninstallFeedback.Forms
             IsSubmitClicked = true;
         }
 
-        private void timerOnSendClose_Tick(object sender, EventArgs e)
+        private void timerOnSubmitClose_Tick(object sender, EventArgs e)
         {
             // Stopped first so that a second tick cannot call Close again while the form is
             // closing.
