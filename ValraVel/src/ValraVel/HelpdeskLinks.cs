@@ -49,15 +49,15 @@ namespace ValraVel
             // symbols survive in the query.
             string stSubject = string.Format("{0} v{1}", Application.ProductName, Application.ProductVersion);
 
-            StringBuilder stURL = new StringBuilder();
-            stURL.Append(m_stNewTicketURLBase);
+            StringBuilder sbURL = new StringBuilder();
+            sbURL.Append(m_stNewTicketURLBase);
             // The first parameter begins with "?" and every later one with "&", so this order must
             // be kept.
-            stURL.Append(string.Format(@"?cpn={0}", (int)enCPN.SuggestFeature));
-            stURL.Append(string.Format(@"&DropDownListPriority={0}", (int)enPriority.Inquiry));
-            stURL.Append(string.Format(@"&TBTicketSubject={0}", HttpUtility.UrlEncode(stSubject)));
+            sbURL.Append(string.Format(@"?cpn={0}", (int)enCPN.SuggestFeature));
+            sbURL.Append(string.Format(@"&DropDownListPriority={0}", (int)enPriority.Inquiry));
+            sbURL.Append(string.Format(@"&TBTicketSubject={0}", HttpUtility.UrlEncode(stSubject)));
 
-            LocalSystem.DefaultBrowser.OpenURL(stURL.ToString());
+            LocalSystem.DefaultBrowser.OpenURL(sbURL.ToString());
         }
 
 
@@ -66,13 +66,13 @@ namespace ValraVel
         {
             string stSubject = string.Format("{0} v{1}", Application.ProductName, Application.ProductVersion);
             
-            StringBuilder stURL = new StringBuilder();
-            stURL.Append(m_stNewTicketURLBase);
-            stURL.Append(string.Format(@"?cpn={0}", (int)enCPN.SubmitTestimonial));
-            stURL.Append(string.Format(@"&DropDownListPriority={0}", (int)enPriority.Inquiry));
-            stURL.Append(string.Format(@"&TBTicketSubject={0}", HttpUtility.UrlEncode(stSubject)));
+            StringBuilder sbURL = new StringBuilder();
+            sbURL.Append(m_stNewTicketURLBase);
+            sbURL.Append(string.Format(@"?cpn={0}", (int)enCPN.SubmitTestimonial));
+            sbURL.Append(string.Format(@"&DropDownListPriority={0}", (int)enPriority.Inquiry));
+            sbURL.Append(string.Format(@"&TBTicketSubject={0}", HttpUtility.UrlEncode(stSubject)));
 
-            LocalSystem.DefaultBrowser.OpenURL(stURL.ToString());
+            LocalSystem.DefaultBrowser.OpenURL(sbURL.ToString());
         }
 
 
@@ -81,51 +81,51 @@ namespace ValraVel
         {
             string stSubject = string.Format("{0} v{1}", Application.ProductName, Application.ProductVersion);
 
-            StringBuilder stURL = new StringBuilder();
-            stURL.Append(m_stNewTicketURLBase);
-            stURL.Append(string.Format(@"?cpn={0}", (int)enCPN.GeneralQuestion));
-            stURL.Append(string.Format(@"&DropDownListPriority={0}", (int)enPriority.Normal));
-            stURL.Append(string.Format(@"&TBTicketSubject={0}", HttpUtility.UrlEncode(stSubject)));
+            StringBuilder sbURL = new StringBuilder();
+            sbURL.Append(m_stNewTicketURLBase);
+            sbURL.Append(string.Format(@"?cpn={0}", (int)enCPN.GeneralQuestion));
+            sbURL.Append(string.Format(@"&DropDownListPriority={0}", (int)enPriority.Normal));
+            sbURL.Append(string.Format(@"&TBTicketSubject={0}", HttpUtility.UrlEncode(stSubject)));
 
-            LocalSystem.DefaultBrowser.OpenURL(stURL.ToString());
+            LocalSystem.DefaultBrowser.OpenURL(sbURL.ToString());
         }
 
 
 
         public static void SubmitRegistrator()
         {
-            StringBuilder stURL = new StringBuilder();
-            stURL.Append(m_stNewTicketURLBase);
-            stURL.Append(string.Format(@"?cpn={0}", (int)enCPN.SubmitRegistrator));
+            StringBuilder sbURL = new StringBuilder();
+            sbURL.Append(m_stNewTicketURLBase);
+            sbURL.Append(string.Format(@"?cpn={0}", (int)enCPN.SubmitRegistrator));
 
             // Only the category is sent, so the page opens with no priority or subject filled in.
-            LocalSystem.DefaultBrowser.OpenURL(stURL.ToString());
+            LocalSystem.DefaultBrowser.OpenURL(sbURL.ToString());
         }
 
 
 
         public static void ReportABug(string stSubj, string stDescription)
         {
-            StringBuilder stURL = new StringBuilder();
+            StringBuilder sbURL = new StringBuilder();
 
-            stURL.Append(m_stNewTicketURLBase);
-            stURL.Append(string.Format(@"?cpn={0}", (int)enCPN.ErrorInProtector));
-            stURL.Append(string.Format(@"&DropDownListPriority={0}", (int)enPriority.High));
+            sbURL.Append(m_stNewTicketURLBase);
+            sbURL.Append(string.Format(@"?cpn={0}", (int)enCPN.ErrorInProtector));
+            sbURL.Append(string.Format(@"&DropDownListPriority={0}", (int)enPriority.High));
             // Subject and description come from the caller and are encoded as they are; a null
             // encodes to nothing, leaving the field empty.
-            stURL.Append(string.Format(@"&TBTicketSubject={0}", HttpUtility.UrlEncode(stSubj)));
+            sbURL.Append(string.Format(@"&TBTicketSubject={0}", HttpUtility.UrlEncode(stSubj)));
             // The version is prefixed with "v" to match the subject style of the other links.
-            stURL.Append(string.Format(@"&TBIPVersion={0}", HttpUtility.UrlEncode(string.Format(@"v{0}", Application.ProductVersion))));
-            stURL.Append(string.Format(@"&TBOSVersion={0}", HttpUtility.UrlEncode(Environment.OSVersion.ToString())));
+            sbURL.Append(string.Format(@"&TBIPVersion={0}", HttpUtility.UrlEncode(string.Format(@"v{0}", Application.ProductVersion))));
+            sbURL.Append(string.Format(@"&TBOSVersion={0}", HttpUtility.UrlEncode(Environment.OSVersion.ToString())));
             // System details are read when the link is built, so each call reports the current
             // free space and memory.
-            stURL.Append(string.Format(@"&TBCPU_Speed={0}", HttpUtility.UrlEncode(LocalSystem.GetProcessorName())));
-            stURL.Append(string.Format(@"&TBMemory={0}", HttpUtility.UrlEncode(LocalSystem.GetTotalRAM())));
-            stURL.Append(string.Format(@"&TBDriveSpace={0}", HttpUtility.UrlEncode(LocalSystem.GetFreeSystemDriveSpace())));
-            stURL.Append(string.Format(@"&TBProblemDescription={0}", HttpUtility.UrlEncode(stDescription)));
+            sbURL.Append(string.Format(@"&TBCPU_Speed={0}", HttpUtility.UrlEncode(LocalSystem.GetProcessorName())));
+            sbURL.Append(string.Format(@"&TBMemory={0}", HttpUtility.UrlEncode(LocalSystem.GetTotalRAM())));
+            sbURL.Append(string.Format(@"&TBDriveSpace={0}", HttpUtility.UrlEncode(LocalSystem.GetFreeSystemDriveSpace())));
+            sbURL.Append(string.Format(@"&TBProblemDescription={0}", HttpUtility.UrlEncode(stDescription)));
 
 
-            LocalSystem.DefaultBrowser.OpenURL(stURL.ToString());
+            LocalSystem.DefaultBrowser.OpenURL(sbURL.ToString());
         }
     }
 }

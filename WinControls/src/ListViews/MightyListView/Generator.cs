@@ -14,41 +14,41 @@ namespace WinControls.ListViews.MightyListView {
         /// Generate columns for all columns that have a MLVColumnAttribute and have some public getter.
         /// This method sorts the columns by their DisplayIndex.
         /// </summary>
-        /// <param name="olv">The listview</param>
+        /// <param name="mlv">The listview</param>
         /// <param name="enumerable">The collection of objects</param>
-        public static void GenerateColumns(MightyListView olv, IEnumerable enumerable) {
+        public static void GenerateColumns(MightyListView mlv, IEnumerable enumerable) {
             // Only the first element's runtime type is used, and the method returns right after
             // it. Elements of other types later in the collection add no columns.
             foreach (object x in enumerable) {
-                GenerateColumns(olv, x.GetType());
+                GenerateColumns(mlv, x.GetType());
                 return;
             }
 
             // An empty collection gives no type to read, so the list view ends up with no items
             // and no columns.
-            ReplaceColumns(olv, new List<MLVColumn>());
+            ReplaceColumns(mlv, new List<MLVColumn>());
         }
 
         /// <summary>
         /// Generate columns for all columns that have a MLVColumnAttribute and have some public getter.
         /// This method sorts the columns by their DisplayIndex.
         /// </summary>
-        /// <param name="olv">The listview</param>
+        /// <param name="mlv">The listview</param>
         /// <param name="type">The class</param>
-        public static void GenerateColumns(MightyListView olv, Type type) {
+        public static void GenerateColumns(MightyListView mlv, Type type) {
             IList<MLVColumn> columns = GenerateColumns(type);
-            ReplaceColumns(olv, columns);
+            ReplaceColumns(mlv, columns);
         }
 
-        private static void ReplaceColumns(MightyListView olv, IList<MLVColumn> columns) {
+        private static void ReplaceColumns(MightyListView mlv, IList<MLVColumn> columns) {
             // Clear removes items and columns from the view. AllColumns is then emptied, so no
             // column from the previous type survives.
-            olv.Clear();
-            olv.AllColumns.Clear();
+            mlv.Clear();
+            mlv.AllColumns.Clear();
             // RebuildColumns runs only when there is at least one column to show.
             if (columns.Count > 0) {
-                olv.AllColumns.AddRange(columns);
-                olv.RebuildColumns();
+                mlv.AllColumns.AddRange(columns);
+                mlv.RebuildColumns();
             }
         }
 
